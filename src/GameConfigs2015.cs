@@ -1,0 +1,6 @@
+public class GameConfigs2015
+{
+	public static bool ShowAchievementsOnSignIn;
+	public static bool ShowLeaderBoardsOnSignIn;
+	public static bool ShowSavedGamessOnSignIn;
+}

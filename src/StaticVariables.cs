@@ -1,0 +1,4 @@
+public class StaticVariables
+{
+	public static int iUnlockLevels;
+}

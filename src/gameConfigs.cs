@@ -1,0 +1,4 @@
+public class gameConfigs
+{
+	public static bool ForMobile = true;
+}
