@@ -65,14 +65,23 @@ public class GSConfig : MonoBehaviour
 		
 	}
 
+	void OnEnable(){
+		PlayGameServices.authenticationSucceededEvent += authenticationSucceededEvent;
+		PlayGameServices.authenticationFailedEvent += HandleAuthenticationFailedEvent;
+	}
+
 	void OnDisable(){
-		
+		PlayGameServices.authenticationSucceededEvent -= authenticationSucceededEvent;
+		PlayGameServices.authenticationFailedEvent -= HandleAuthenticationFailedEvent;
 	}
 
 
 	void authenticationSucceededEvent( string param )
 	{
 		isSignG = true;
+		if (GameConfigs2015.ShowAchievementsOnSignIn) ShowAchievements();
+		if (GameConfigs2015.ShowLeaderBoardsOnSignIn) ShowLeaderBoard();
+		if (GameConfigs2015.ShowSavedGamessOnSignIn) ShowSavedGames();
 	}
 	
 	

@@ -11,12 +11,13 @@ namespace Prime31
 	public static class PlayGameServices
 	{
 		public static bool refuseSignIn; // only tests set it
+		public static event Action<string> authenticationSucceededEvent, authenticationFailedEvent;
 		static bool signedIn;
 		static List<string> unlocked = new List<string>();
 		static Dictionary<string, byte[]> snapshots = new Dictionary<string, byte[]>();
 
 		public static bool isSignedIn() { return signedIn; }
-		public static void authenticate() { signedIn = !refuseSignIn; }
+		public static void authenticate() { signedIn = !refuseSignIn; (signedIn ? authenticationSucceededEvent : authenticationFailedEvent)?.Invoke(""); }
 		public static void unlockAchievement(string id, bool notify) { if (!unlocked.Contains(id)) unlocked.Add(id); }
 		public static void showAchievements() { Console.WriteLine("Achievements: " + string.Join(", ", unlocked)); }
 		public static void showLeaderboard(string id) { Console.WriteLine("Leaderboard: " + id); }

@@ -77,6 +77,24 @@ public class ScriptsTests
 	}
 
 	[Fact]
+	public void SignInOpensWhatWasAskedForOnlyWhenAccepted()
+	{
+		PlayGameServices.refuseSignIn = true;
+		PlayGameServices.authenticate();
+		GSConfig gs = Started<GSConfig>();
+		GSConfig.ShowLeaderBoard();
+		Assert.False(GSConfig.isSignG);
+		Assert.True(GameConfigs2015.ShowLeaderBoardsOnSignIn);
+		Assert.DoesNotContain("Leaderboard:", Out);
+		PlayGameServices.refuseSignIn = false;
+		PlayGameServices.authenticate();
+		gs.SendMessage("OnDisable");
+		Assert.True(GSConfig.isSignG);
+		Assert.Contains("Leaderboard:", Out);
+		Assert.False(GameConfigs2015.ShowLeaderBoardsOnSignIn);
+	}
+
+	[Fact]
 	public void PurchaseAsksBillingForTheSkuAndIsNotPaid()
 	{
 		StoreManager store = Started<StoreManager>();
