@@ -1,5 +1,4 @@
-// Stand-in for Prime31's Play Game Services plug-in (Google Play sign-in, achievements, leaderboard, saved games):
-// everything kept in memory, each show call prints what it shows.
+// Stand-in for Prime31's Play Game Services (sign-in, achievements, leaderboard, saved games): in memory; shows print.
 using System;
 using System.Collections.Generic;
 using System.Text;
