@@ -16,7 +16,7 @@ public class GSConfig : MonoBehaviour
 	public static string[] Ach_all = new string[]{};
 
 	public static bool isSignG = false;
-	private static GSConfig obj;
+	private static GSConfig instance;
 	public static int[] objCollectList = new int[18];
 	public static int[] UnlockAchievementLevel = new int[]{5,10,20,40,50,75,90,101,125,150};
 	public static int[] UnlockAchievementPowerups = new int[]{50,75,50,5,75};
@@ -30,7 +30,7 @@ public class GSConfig : MonoBehaviour
 
 	void Awake()
 	{
-		obj = this;  
+		instance = this;  
 	
 	}
 
