@@ -66,17 +66,17 @@ public class GSConfig : MonoBehaviour
 	}
 
 	void OnEnable(){
-		PlayGameServices.authenticationSucceededEvent += authenticationSucceededEvent;
+		PlayGameServices.authenticationSucceededEvent += HandleAuthenticationSucceededEvent;
 		PlayGameServices.authenticationFailedEvent += HandleAuthenticationFailedEvent;
 	}
 
 	void OnDisable(){
-		PlayGameServices.authenticationSucceededEvent -= authenticationSucceededEvent;
+		PlayGameServices.authenticationSucceededEvent -= HandleAuthenticationSucceededEvent;
 		PlayGameServices.authenticationFailedEvent -= HandleAuthenticationFailedEvent;
 	}
 
 
-	void authenticationSucceededEvent( string param )
+	void HandleAuthenticationSucceededEvent( string param )
 	{
 		isSignG = true;
 		if (GameConfigs2015.ShowAchievementsOnSignIn) ShowAchievements();
